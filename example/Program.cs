@@ -21,7 +21,6 @@ public static class Host
         Engine.BuildScene = Scenes.Build;
         Time.timeScale = 1f;
         Engine.LoadScene(0);
-        Engine.Frame();
     }
 
     public static void Command(string line)
@@ -90,6 +89,6 @@ public static class Host
             Renderer r => $"wave offset {r.sharedMaterial.GetVector("_WaveOffset")}",
             _ => "",
         };
-        return c is Behaviour b && !b.enabled ? $"{state} ({c.GetType().Name} disabled)" : state;
+        return c is Behaviour b && !b.enabled ? $"{state} ({c.GetType().Name} disabled)".Trim() : state;
     }
 }

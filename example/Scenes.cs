@@ -43,6 +43,17 @@ public static class Scenes
 
     static AudioSource Sound(string name) => With<AudioSource>(name);
 
+    static AudioSource music;
+
+    /// <summary>The music plays on across scene loads: each scene's source keeps the last one's volume.</summary>
+    static AudioSource Music()
+    {
+        float volume = music?.volume ?? 1f;
+        music = Sound("ArkaPlanSes");
+        music.volume = volume;
+        return music;
+    }
+
     static void Menu()
     {
         Tiklama t = Obj("Tiklama").AddComponent<Tiklama>();
@@ -70,7 +81,7 @@ public static class Scenes
         t.BilgilendirmePaneli = Obj("BilgilendirmePaneli", active: false);
         Button("CikisButon", t.BilgilendirmePaneli, t.CikisButonu);
         t.LoadingBar = LoadingBar();
-        t.arkaplanSes = Sound("ArkaPlanSes");
+        t.arkaplanSes = Music();
     }
 
     static void Level()
@@ -86,7 +97,7 @@ public static class Scenes
         Button("GeriButon", t.LevellerPaneli, t.GeriButon);
         t.Bosbayrak = new Sprite("BosBayrak");
         t.LoadingBar = LoadingBar();
-        Sound("ArkaPlanSes");
+        Music();
     }
 
     static void Game()

@@ -31,6 +31,7 @@ namespace UnityEngine
             Application.loadedLevel = index;
             Console.WriteLine($"[scene] {index} \"{SceneNames[index]}\" loaded");
             BuildScene(index);
+            StartNew();
         }
 
         public static void Frame()
@@ -38,11 +39,7 @@ namespace UnityEngine
             Time.deltaTime = FrameSeconds * Time.timeScale;
             Time.time += Time.deltaTime;
             foreach (Rigidbody body in Live<Rigidbody>()) body.Step(Time.deltaTime);
-            foreach (MonoBehaviour b in Live<MonoBehaviour>().Where(b => !b.started))
-            {
-                b.started = true;
-                Call(b, "Start");
-            }
+            StartNew();
             foreach (MonoBehaviour b in Live<MonoBehaviour>().Where(b => b.started)) Call(b, "Update");
             foreach (MonoBehaviour b in Live<MonoBehaviour>()) b.coroutines.RemoveAll(c => !c.MoveNext());
             foreach (AsyncOperation load in loads.ToList()) load.Step();
@@ -50,6 +47,16 @@ namespace UnityEngine
             {
                 pendingScene = null;
                 LoadScene(scene);
+            }
+        }
+
+        /// <summary>Start runs once, before the first Update, on a new scene as soon as it is built.</summary>
+        static void StartNew()
+        {
+            foreach (MonoBehaviour b in Live<MonoBehaviour>().Where(b => !b.started))
+            {
+                b.started = true;
+                Call(b, "Start");
             }
         }
 
