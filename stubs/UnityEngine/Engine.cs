@@ -106,11 +106,7 @@ namespace UnityEngine
         internal void Step()
         {
             progress = Math.Min(1f, progress + 0.25f);
-            if (progress >= 1f && allowSceneActivation)
-            {
-                Engine.loads.Remove(this);
-                Application.LoadLevel(scene);
-            }
+            if (progress >= 1f && allowSceneActivation) Application.LoadLevel(scene);
         }
     }
 
