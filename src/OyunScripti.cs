@@ -105,7 +105,7 @@ public class OyunScripti : MonoBehaviour
 		if (tiklamaDurumu == 0 && OyunSirasi==0) {
 			OkYonlendirme (); MouseButonUp ();
 		}
-		if (OyunSirasi == 1 && zamanBekleme - zamanBekleme2 > 10) {
+		if (OyunSirasi == 1 && KameraHareketDurumu == 2 && zamanBekleme - zamanBekleme2 > 10) {
 			PcOynasin ();}
 		
 		SiraKimdePanelKapatma ();
