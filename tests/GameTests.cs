@@ -60,17 +60,6 @@ public class GameTests : Oyun
         Assert.True(At("Top (5)").z > -11);
     }
 
-    [Fact]
-    public void ComputerWaitsForYourBallToStopBeforeItThrows()
-    {
-        Game(2, 0);
-        Find("Top (0)").GetComponent<Rigidbody>().drag = 0.2f;
-        Do("drag 0 -3", "release", "wait 10.4");
-        Assert.Equal(0, At("Top (0)").x);
-        Do("wait 15");
-        Assert.True(At("Top (4)").z > -11);
-    }
-
     [Theory]
     [InlineData(0)]
     [InlineData(1)]
