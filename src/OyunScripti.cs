@@ -525,4 +525,9 @@ public class OyunScripti : MonoBehaviour
         }
         this.gecisreklami.Show();
     }
+
+    void OnDestroy()
+    {
+        this.gecisreklami.Destroy();
+    }
 }

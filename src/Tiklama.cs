@@ -49,7 +49,7 @@ public class Tiklama : MonoBehaviour {
     /// </summary>
     public static int sesDurumu = 0;
 
-	private BannerView bannerReklam;
+	private static BannerView bannerReklam;
 
 	string lidertablosuString = "LEADERBOARD_ID";
 
@@ -486,7 +486,9 @@ public class Tiklama : MonoBehaviour {
 	{
 		string adUnitId = "YOUR_AD_UNIT_ID";
 
-		// A new banner is created on each Start of this scene.
+		// A new banner is created on each Start of this scene, in place of the one before.
+		if (bannerReklam != null)
+			bannerReklam.Destroy ();
 		bannerReklam = new BannerView (adUnitId, AdSize.SmartBanner, AdPosition.Bottom);
 		// The listed test devices receive test ads instead of live ones.
 		AdRequest request = new AdRequest.Builder ().AddTestDevice (AdRequest.TestDeviceSimulator).AddTestDevice("TEST_DEVICE_ID_1").AddTestDevice("TEST_DEVICE_ID_2").AddTestDevice("TEST_DEVICE_ID_3").Build ();

@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads service, which does not exist here: LoadAd marks an ad
-// loaded and Show prints which ad unit would be shown.
+// loaded, and Show and Destroy print which ad unit would be shown or destroyed.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -33,6 +33,7 @@ namespace GoogleMobileAds.Api
         public void LoadAd(AdRequest request) => loaded = true;
         public bool IsLoaded() => loaded;
         public void Show() => Console.WriteLine($"[ad] {GetType().Name} {adUnitId} shown");
+        public void Destroy() => Console.WriteLine($"[ad] {GetType().Name} {adUnitId} destroyed");
     }
 
     public class BannerView : Ad

@@ -22,9 +22,10 @@ namespace UnityEngine
 
         public static IReadOnlyList<GameObject> Objects => objects;
 
-        /// <summary>Empties the scene and builds the one of that index at once.</summary>
+        /// <summary>Empties the scene (OnDestroy runs on what has started) and builds the one of that index at once.</summary>
         public static void LoadScene(int index)
         {
+            foreach (MonoBehaviour b in objects.SelectMany(g => g.GetComponents<MonoBehaviour>()).Where(b => b.started)) Call(b, "OnDestroy");
             foreach (GameObject g in objects) g.destroyed = true;
             objects.Clear();
             loads.Clear();
