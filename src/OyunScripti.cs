@@ -211,7 +211,7 @@ public class OyunScripti : MonoBehaviour
 						AnaMenuButon.SetActive (true); ToplamPuanKaydet ();
 						LevelKaybetSes.Play ();
 					}
-					if (MenuScript.SkorPc == 15 && MenuScript.SkorYou == 15) {
+					if (MenuScript.SkorPc >= 15 && MenuScript.SkorYou >= 15) {
 						KazanKaybetText.enabled = true; KazanKaybetText.text = "Draw !";;
 						KazanKaybetText.color = Color.black; devametButonu.SetActive (false);
 						TekrarOynaButon.SetActive(true);AnaMenuButon.SetActive (true); ToplamPuanKaydet ();

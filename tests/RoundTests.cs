@@ -70,11 +70,13 @@ public class RoundTests : Oyun
         Assert.Equal("0", TextOf("GenelSkorPc"));
     }
 
-    [Fact]
-    public void BothAtFifteenIsADraw()
+    [Theory]
+    [InlineData(11, 13)]
+    [InlineData(13, 13)]
+    public void BothAtFifteenIsADraw(int you, int pc)
     {
-        MenuScript.SkorYou = 11;
-        MenuScript.SkorPc = 13;
+        MenuScript.SkorYou = you;
+        MenuScript.SkorPc = pc;
         Game(2, 0);
         PlayRound();
         Assert.Equal("Draw !", TextOf("KazanKaybetText"));
