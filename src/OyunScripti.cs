@@ -125,7 +125,7 @@ public class OyunScripti : MonoBehaviour
 		if (Physics.Raycast (ray, out hit) && Input.GetMouseButton (0)) {
 			OK.SetActive (true);
 			Baslangic = new Vector3 (0, 3, -11); Son = new Vector3 (hit.point.x, hit.point.y, hit.point.z + 11);
-			float bolge = Son.z / Son.x; float aci = 57.29578f * Mathf.Atan (bolge);
+			float bolge = Son.z / Son.x; float aci = Mathf.Rad2Deg * Mathf.Atan (bolge);
 			if (Son.z > 0 && Son.x < 0) {
 				aci = -90f - aci;
 			} else if (Son.z > 0 && Son.x > 0){
@@ -510,7 +510,7 @@ public class OyunScripti : MonoBehaviour
     {
         this.gecisreklami = new InterstitialAd("YOUR_AD_UNIT_ID");
         AdRequest istek = new AdRequest.Builder()
-            .AddTestDevice("SIMULATOR")
+            .AddTestDevice(AdRequest.TestDeviceSimulator)
             .AddTestDevice("YOUR_TEST_DEVICE_ID_1").
                     AddTestDevice("YOUR_TEST_DEVICE_ID_2")
             .AddTestDevice("YOUR_TEST_DEVICE_ID_3")

@@ -58,6 +58,7 @@ namespace UnityEngine
     public static class Mathf
     {
         public const float Deg2Rad = MathF.PI / 180f;
+        public const float Rad2Deg = 57.29578f;
 
         public static float Atan(float f) => MathF.Atan(f);
 
