@@ -205,14 +205,14 @@ public class OyunScripti : MonoBehaviour
 						}
 					}
 					if (MenuScript.SkorPc >= 15 && MenuScript.SkorYou < 15) {
-						KazanKaybetText.enabled = true; KazanKaybetText.text = "You Lost!";;
+						KazanKaybetText.enabled = true; KazanKaybetText.text = "You Lost!";
 						KazanKaybetText.color = Color.red; devametButonu.SetActive (false);
 						nextlevelButonu.SetActive (false); TekrarOynaButon.SetActive(true);
 						AnaMenuButon.SetActive (true); ToplamPuanKaydet ();
 						LevelKaybetSes.Play ();
 					}
 					if (MenuScript.SkorPc >= 15 && MenuScript.SkorYou >= 15) {
-						KazanKaybetText.enabled = true; KazanKaybetText.text = "Draw !";;
+						KazanKaybetText.enabled = true; KazanKaybetText.text = "Draw !";
 						KazanKaybetText.color = Color.black; devametButonu.SetActive (false);
 						TekrarOynaButon.SetActive(true);AnaMenuButon.SetActive (true); ToplamPuanKaydet ();
 						LevelKaybetSes.Play ();
@@ -256,8 +256,7 @@ public class OyunScripti : MonoBehaviour
 			for (int t = i + 1; t < 8; t++) {
 				if (dizi [i] > dizi [t])
 				{
-					float dizi2 = 0;
-					dizi2 = dizi [i]; dizi [i] = dizi [t]; dizi [t] = dizi2;
+					float gecici = dizi [i]; dizi [i] = dizi [t]; dizi [t] = gecici;
 				}
 			}
 		}for (int i = 0; i < 8; i++) {
