@@ -249,18 +249,18 @@ public class OyunScripti : MonoBehaviour
 		Mesafe [5] = Vector3.Distance (HedefObje.transform.position, Top [5].transform.position);
 		Mesafe [6] = Vector3.Distance (HedefObje.transform.position, Top [6].transform.position);
 		Mesafe [7] = Vector3.Distance (HedefObje.transform.position, Top [7].transform.position);
-		for (int i = 0; i < 8; i++) {
+		for (int i = 0; i < TopMiktar; i++) {
 			dizi [i] = Mesafe [i];
         }
-		for (int i = 0; i < 7; i++) {
-			for (int t = i + 1; t < 8; t++) {
+		for (int i = 0; i < TopMiktar - 1; i++) {
+			for (int t = i + 1; t < TopMiktar; t++) {
 				if (dizi [i] > dizi [t])
 				{
 					float gecici = dizi [i]; dizi [i] = dizi [t]; dizi [t] = gecici;
 				}
 			}
-		}for (int i = 0; i < 8; i++) {
-			for (int r = 0; r < 8; r++) {
+		}for (int i = 0; i < TopMiktar; i++) {
+			for (int r = 0; r < TopMiktar; r++) {
 				if (dizi [i] == Mesafe [r] && i < 3) {
 					if (i == 0) {
 						if (OyunSirasiImage == 0) {
@@ -385,7 +385,7 @@ public class OyunScripti : MonoBehaviour
     }
 	
 	void ToplariDurdur()
-	{for (int a = 0; a < 8; a++) {
+	{for (int a = 0; a < TopMiktar; a++) {
 			Top [a].GetComponent<Rigidbody> ().velocity = new Vector3 (0, 0, 0);
 			HedefObje.GetComponent<Rigidbody> ().velocity = new Vector3 (0, 0, 0);
 		}
